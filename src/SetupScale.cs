@@ -52,7 +52,7 @@ public class SetupScale: MonoBehaviour {
         if (aspectRatioTypeInEditorMode != aspectRatioTypeInCurrentDevice && aspectRatioTypeInEditorMode != AspectRatioExtended.NAN && aspectRatioTypeInCurrentDevice != AspectRatioExtended.NAN) {
             // Only an editor ratio wider than the device's reaches the scaling, which with these
             // two presets means designed for iPhone (1.5) and running on iPad (4/3).
-            if (!(aspectRatioOfEditorMode <= aspectRatioOfCurrentDevice)) {
+            if (aspectRatioOfEditorMode > aspectRatioOfCurrentDevice) {
                 switch (scalingMode) {
                     case ScaleModeExtended.ScaleToFit:
                         // Example: scale (1,1) gives y = 1 * 1.333 / (1.5 * 1) ≈ 0.889, so the
