@@ -58,8 +58,7 @@ public class SetupScale: MonoBehaviour {
                         // Example: scale (1,1) gives y = 1 * 1.333 / (1.5 * 1) ≈ 0.889, so the
                         // height shrinks by 8/9 and the width stays.
                         float newValue = transform.localScale.x * aspectRatioOfCurrentDevice / (aspectRatioOfEditorMode * currentElementScreenAspectRatio);
-                        Vector3 currentScale;
-                        currentScale = transform.localScale;
+                        Vector3 currentScale = transform.localScale;
                         currentScale.y = newValue;
                         transform.localScale = currentScale;
                         break;
@@ -67,8 +66,7 @@ public class SetupScale: MonoBehaviour {
                         // Example: scale (1,1) gives x = 1 * (1.5 * 1) / 1.333 = 1.125, so the
                         // width grows by 9/8 and the height stays.
                         float newValues = transform.localScale.y * (aspectRatioOfEditorMode * currentElementScreenAspectRatio) / aspectRatioOfCurrentDevice;
-                        Vector3 currentScales;
-                        currentScales = transform.localScale;
+                        Vector3 currentScales = transform.localScale;
                         currentScales.x = newValues;
                         transform.localScale = currentScales;
                         break;
