@@ -65,10 +65,10 @@ public class SetupScale: MonoBehaviour {
                     case ScaleModeExtended.ScaleToFill:
                         // Example: scale (1,1) gives x = 1 * (1.5 * 1) / 1.333 = 1.125, so the
                         // width grows by 9/8 and the height stays.
-                        float newValues = transform.localScale.y * (aspectRatioOfEditorMode * currentElementScreenAspectRatio) / aspectRatioOfCurrentDevice;
-                        Vector3 currentScales = transform.localScale;
-                        currentScales.x = newValues;
-                        transform.localScale = currentScales;
+                        float newWidth = transform.localScale.y * (aspectRatioOfEditorMode * currentElementScreenAspectRatio) / aspectRatioOfCurrentDevice;
+                        Vector3 widenedScale = transform.localScale;
+                        widenedScale.x = newWidth;
+                        transform.localScale = widenedScale;
                         break;
                     default:
                         break;
